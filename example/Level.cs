@@ -90,7 +90,8 @@ public static class Level
         {
             o.SendMessage("Update");
         }
-        Input.keys.Clear();
+        Input.lastKeys = Input.keys;
+        Input.keys = new();
         foreach (var o in GameObject.scene)
         {
             Console.WriteLine($"{o.name}: velocity {o.GetComponent<Rigidbody2D>()?.velocity} colour {o.GetComponent<SpriteRenderer>()?.color} scale {o.transform.localScale}");

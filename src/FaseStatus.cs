@@ -13,7 +13,7 @@ public class FaseStatus : MonoBehaviour
 
     void Update()
     {
-        if(Input.GetKey("r")){
+        if(Input.GetKeyDown("r")){
             ResetScene();
 
         }

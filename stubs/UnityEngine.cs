@@ -23,13 +23,13 @@ namespace UnityEngine
         public override string ToString() => $"({r}, {g}, {b}, {a})";
     }
 
-    // The keyboard's stand-in: the example sets the axes and the keys held this frame.
+    // The keyboard's stand-in: the example sets the axes, the keys held this frame and those held the last.
     public static class Input
     {
         public static Dictionary<string, float> axes = new();
-        public static HashSet<string> keys = new();
+        public static HashSet<string> keys = new(), lastKeys = new();
         public static float GetAxis(string axisName) => axes.GetValueOrDefault(axisName);
-        public static bool GetKey(string name) => keys.Contains(name);
+        public static bool GetKeyDown(string name) => keys.Contains(name) && !lastKeys.Contains(name);
     }
 
     public class GameObject
