@@ -31,6 +31,4 @@ public class PlayerMovement : MonoBehaviour
         body.velocity = bodyVelocity;
 
     }
-
-    private Vector2 newVelocity = Vector2.zero;
 }
