@@ -3,13 +3,11 @@ using UnityEngine;
 public class buttomEscape : MonoBehaviour
 {
     [SerializeField] private GameObject faseStatus;
-    private Rigidbody2D buttonBody;
     private SpriteRenderer render;
     private bool isPainted;
     void Start()
     {
 
-        buttonBody = GetComponent<Rigidbody2D>();
         render = GetComponent<SpriteRenderer>();
         // Half-transparent white marks an unpainted button.
         render.color = new Color(1f, 1f, 1f, 0.5f);

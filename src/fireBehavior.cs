@@ -5,14 +5,11 @@ public class fireBehavior : MonoBehaviour
 {
     [SerializeField] private float damagePower;
     [SerializeField] private GameObject FaseStatus;
-    private GameObject Player;
-    private GameObject level;
 
     private void OnTriggerEnter2D(Collider2D other) {
         if(other.tag != "Player"){
             return;
         }
-        level = GameObject.Find("FaseStatus");
         // Any player touch restarts the current scene.
         FaseStatus.GetComponent<FaseStatus>().ResetScene();
 
